@@ -101,10 +101,10 @@ namespace DalroDex.FenmeVel
 	
 		void OnButtonAcceptClick (object sender, EventArgs e)
 		{
-			// Starts the step screens at cleaning.
+			// Opens the care-step overview, whose Next starts the step screens at cleaning.
 			Constants.treatmentIndex = 0;
 						
-			activityManager.Push ("treatment", new Intent (Parent, typeof(TreatmentActivity)));
+			activityManager.Push ("overview", new Intent (Parent, typeof(TreatmentStepOverview)));
 		}
 	}
 }

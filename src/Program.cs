@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using Android.OS;
 using Android.Graphics;
-using Android.Preferences;
 using Java.Util;
 using DalroDex.Settings;
 

@@ -274,6 +274,108 @@ namespace DalroDex.FenmeVel {
 			// aapt resource value: 0x7f060054
 			public const int infoscreen_text = 2131034196;
 			
+			// aapt resource value: 0x7f060055
+			public const int txtInfo = 2131099733;
+			
+			// aapt resource value: 0x7f060056
+			public const int txtDisclaimer = 2131099734;
+			
+			// aapt resource value: 0x7f060057
+			public const int btn_disclaimer_accept = 2131099735;
+			
+			// aapt resource value: 0x7f060058
+			public const int btn_disclaimer_termsofuse = 2131099736;
+			
+			// aapt resource value: 0x7f060059
+			public const int btn_finish = 2131099737;
+			
+			// aapt resource value: 0x7f06005a
+			public const int answer_disclaimer = 2131099738;
+			
+			// aapt resource value: 0x7f06005b
+			public const int answer_disclaimer_terms = 2131099739;
+			
+			// aapt resource value: 0x7f06005c
+			public const int btn_previous = 2131099740;
+			
+			// aapt resource value: 0x7f06005d
+			public const int btn_next = 2131099741;
+			
+			// aapt resource value: 0x7f06005e
+			public const int txtTreatment = 2131099742;
+			
+			// aapt resource value: 0x7f06005f
+			public const int txtSolution = 2131099743;
+			
+			// aapt resource value: 0x7f060060
+			public const int desc_overview_present = 2131099744;
+			
+			// aapt resource value: 0x7f060061
+			public const int desc_cleaning = 2131099745;
+			
+			// aapt resource value: 0x7f060062
+			public const int desc_treatment = 2131099746;
+			
+			// aapt resource value: 0x7f060063
+			public const int desc_cover = 2131099747;
+			
+			// aapt resource value: 0x7f060064
+			public const int desc_surrounding = 2131099748;
+			
+			// aapt resource value: 0x7f060065
+			public const int noKnowledge = 2131099749;
+			
+			// aapt resource value: 0x7f060066
+			public const int desc_surface = 2131099750;
+			
+			// aapt resource value: 0x7f060067
+			public const int desc_clean_neg = 2131099751;
+			
+			// aapt resource value: 0x7f060068
+			public const int desc_clean_necro_green = 2131099752;
+			
+			// aapt resource value: 0x7f060069
+			public const int desc_clean_slough_mix = 2131099753;
+			
+			// aapt resource value: 0x7f06006a
+			public const int desc_treatment_neg = 2131099754;
+			
+			// aapt resource value: 0x7f06006b
+			public const int desc_treatment_biofilm = 2131099755;
+			
+			// aapt resource value: 0x7f06006c
+			public const int desc_treatment_necro_green = 2131099756;
+			
+			// aapt resource value: 0x7f06006d
+			public const int desc_treatment_slough_mix = 2131099757;
+			
+			// aapt resource value: 0x7f06006e
+			public const int desc_cover_adv = 2131099758;
+			
+			// aapt resource value: 0x7f06006f
+			public const int desc_cover_nonadv = 2131099759;
+			
+			// aapt resource value: 0x7f060070
+			public const int desc_surrounding_dry = 2131099760;
+			
+			// aapt resource value: 0x7f060071
+			public const int desc_surrounding_moist = 2131099761;
+			
+			// aapt resource value: 0x7f060072
+			public const int desc_surrounding_odor_green = 2131099762;
+			
+			// aapt resource value: 0x7f060073
+			public const int desc_surrounding_necro_green = 2131099763;
+			
+			// aapt resource value: 0x7f060074
+			public const int desc_surrounding_slough_mix = 2131099764;
+			
+			// aapt resource value: 0x7f060075
+			public const int desc_surrounding_warning = 2131099765;
+			
+			// aapt resource value: 0x7f060076
+			public const int desc_surrounding_nofollowdata = 2131099766;
+			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -400,7 +502,7 @@ namespace DalroDex.FenmeVel {
 		public class Layout {
 			
 			// aapt resource value: 0x7f030000
-			public const int Disclaimer = 2130903040;
+			public const int DisclaimerView = 2130903040;
 			
 			// aapt resource value: 0x7f030001
 			public const int HomeActivity = 2130903041;
@@ -412,7 +514,7 @@ namespace DalroDex.FenmeVel {
 			public const int inc_bar_top_blue = 2130903043;
 			
 			// aapt resource value: 0x7f030004
-			public const int Info = 2130903044;
+			public const int InfoView = 2130903044;
 			
 			// aapt resource value: 0x7f030005
 			public const int QuestionListItem = 2130903045;
@@ -421,10 +523,10 @@ namespace DalroDex.FenmeVel {
 			public const int Step = 2130903046;
 			
 			// aapt resource value: 0x7f030007
-			public const int Treatment = 2130903047;
+			public const int TreatmentView = 2130903047;
 			
 			// aapt resource value: 0x7f030008
-			public const int TreatmentStepsOverview = 2130903048;
+			public const int TreatmentStepOverview = 2130903048;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -498,10 +600,10 @@ namespace DalroDex.FenmeVel {
 			public const int linearLayout7 = 2131165204;
 			
 			// aapt resource value: 0x7f050007
-			public const int linearLayoutBottom = 2131165191;
+			public const int layoutBottom = 2131165191;
 			
 			// aapt resource value: 0x7f050026
-			public const int linearLayoutStopBox4 = 2131165222;
+			public const int txtBox4 = 2131165222;
 			
 			// aapt resource value: 0x7f050017
 			public const int linearText = 2131165207;
@@ -555,10 +657,10 @@ namespace DalroDex.FenmeVel {
 			public const int txtTopTitle = 2131165201;
 			
 			// aapt resource value: 0x7f05001e
-			public const int txtTreatment = 2131165214;
+			public const int txtDetailText = 2131165214;
 			
 			// aapt resource value: 0x7f05001d
-			public const int txtTreatmentTitle = 2131165213;
+			public const int txtDetailTitle = 2131165213;
 			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
