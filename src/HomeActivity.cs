@@ -93,6 +93,8 @@ namespace DalroDex.FenmeVel
 			// Resets the flow: question texts are rebuilt in the current language and all earlier
 			// selections are discarded.
 			Constants.questionIndex = 0;
+			Constants.treatmentIndex = 0;
+			Constants.OnDesclaimerScreen = false;
 			Question.InitList(Resources);
 			// The stack id includes the index so each question screen gets its own hosted
 			// activity.

@@ -39,8 +39,8 @@ namespace DalroDex.FenmeVel
 
 		public override void OnBackPressed ()
 		{
-			// If Disclaimer Screen
-			if (Constants.OnDesclaimerScreen)
+			// If Disclaimer or care-step overview Screen
+			if (Constants.OnDesclaimerScreen && Constants.treatmentIndex == 0)
 			{
 				Constants.OnDesclaimerScreen = false;
 			}

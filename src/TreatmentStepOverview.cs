@@ -48,6 +48,8 @@ namespace DalroDex.FenmeVel
 			btnPrevious.Text = Resources.GetText(Resource.String.btn_previous);	
 			// This is the first screen of the flow, so Previous is disabled.
 			btnPrevious.Enabled = false;
+			// The back key treats this screen as the disclaimer, so the question index stays.
+			Constants.OnDesclaimerScreen = true;
 			txtTopTitle.Text = GetText(Resource.String.txtSolution);
 					
 			btnNext.Click += delegate (object e, EventArgs i)

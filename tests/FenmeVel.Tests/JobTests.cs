@@ -225,6 +225,32 @@ namespace FenmeVel.Tests
 			Tap("btnHome");
 			Assert.Contains("moist skin", CareSteps([[6], [2]])[2]);
 		}
+
+		[Fact]
+		public void BackShowsEachScreenBeforeThenClosesAndSecondRoundStartsAfresh()
+		{
+			CareSteps(LongPath);
+			string[] before = ["4. Surrounding skin", "3. Covering", "2. Treatment", "1. Cleaning", "Care plan", "Disclaimer",
+				"Step 8/8", "Step 7/8", "Step 6/8", "Step 5/8", "Step 4/8", "Step 3/8", "Step 2/8", "Step 1/8", "Home"];
+			foreach (string title in before)
+			{
+				Phone.Back();
+				Assert.Equal(title, Text("txtDetailTitle") != "" ? Text("txtDetailTitle") : Text("txtTopTitle"));
+			}
+
+			CareSteps(ShortPath);
+			Tap("btnNext");
+			Tap("btnStart");
+			Answer(1);
+			Assert.Equal("What does the wound bed look like?", Text("txtQuestion"));
+			Tap("btnPrevious");
+			Assert.Equal("What kind of wound is it?", Text("txtQuestion"));
+			Assert.Contains("checkBox \"Burn\" [x]", Phone.Screen());
+			Tap("btnPrevious");
+			Assert.Equal("Home", Text("txtTopTitle"));
+			Phone.Back();
+			Assert.False(Phone.Running);
+		}
 	}
 
 	public class QuestionTests
