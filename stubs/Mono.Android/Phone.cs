@@ -39,7 +39,7 @@ namespace Android
 			task.Add(activity);
 			activity.Create();
 			activity.Start();
-			if (below?.GetType().GetCustomAttribute<ActivityAttribute>().NoHistory == true)
+			if (below?.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true)
 				below.Finish();
 		}
 
