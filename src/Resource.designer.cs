@@ -275,106 +275,106 @@ namespace DalroDex.FenmeVel {
 			public const int infoscreen_text = 2131034196;
 			
 			// aapt resource value: 0x7f060055
-			public const int txtInfo = 2131099733;
+			public const int txtInfo = 2131034197;
 			
 			// aapt resource value: 0x7f060056
-			public const int txtDisclaimer = 2131099734;
+			public const int txtDisclaimer = 2131034198;
 			
 			// aapt resource value: 0x7f060057
-			public const int btn_disclaimer_accept = 2131099735;
+			public const int btn_disclaimer_accept = 2131034199;
 			
 			// aapt resource value: 0x7f060058
-			public const int btn_disclaimer_termsofuse = 2131099736;
+			public const int btn_disclaimer_termsofuse = 2131034200;
 			
 			// aapt resource value: 0x7f060059
-			public const int btn_finish = 2131099737;
+			public const int btn_finish = 2131034201;
 			
 			// aapt resource value: 0x7f06005a
-			public const int answer_disclaimer = 2131099738;
+			public const int answer_disclaimer = 2131034202;
 			
 			// aapt resource value: 0x7f06005b
-			public const int answer_disclaimer_terms = 2131099739;
+			public const int answer_disclaimer_terms = 2131034203;
 			
 			// aapt resource value: 0x7f06005c
-			public const int btn_previous = 2131099740;
+			public const int btn_previous = 2131034204;
 			
 			// aapt resource value: 0x7f06005d
-			public const int btn_next = 2131099741;
+			public const int btn_next = 2131034205;
 			
 			// aapt resource value: 0x7f06005e
-			public const int txtTreatment = 2131099742;
+			public const int txtTreatment = 2131034206;
 			
 			// aapt resource value: 0x7f06005f
-			public const int txtSolution = 2131099743;
+			public const int txtSolution = 2131034207;
 			
 			// aapt resource value: 0x7f060060
-			public const int desc_overview_present = 2131099744;
+			public const int desc_overview_present = 2131034208;
 			
 			// aapt resource value: 0x7f060061
-			public const int desc_cleaning = 2131099745;
+			public const int desc_cleaning = 2131034209;
 			
 			// aapt resource value: 0x7f060062
-			public const int desc_treatment = 2131099746;
+			public const int desc_treatment = 2131034210;
 			
 			// aapt resource value: 0x7f060063
-			public const int desc_cover = 2131099747;
+			public const int desc_cover = 2131034211;
 			
 			// aapt resource value: 0x7f060064
-			public const int desc_surrounding = 2131099748;
+			public const int desc_surrounding = 2131034212;
 			
 			// aapt resource value: 0x7f060065
-			public const int noKnowledge = 2131099749;
+			public const int noKnowledge = 2131034213;
 			
 			// aapt resource value: 0x7f060066
-			public const int desc_surface = 2131099750;
+			public const int desc_surface = 2131034214;
 			
 			// aapt resource value: 0x7f060067
-			public const int desc_clean_neg = 2131099751;
+			public const int desc_clean_neg = 2131034215;
 			
 			// aapt resource value: 0x7f060068
-			public const int desc_clean_necro_green = 2131099752;
+			public const int desc_clean_necro_green = 2131034216;
 			
 			// aapt resource value: 0x7f060069
-			public const int desc_clean_slough_mix = 2131099753;
+			public const int desc_clean_slough_mix = 2131034217;
 			
 			// aapt resource value: 0x7f06006a
-			public const int desc_treatment_neg = 2131099754;
+			public const int desc_treatment_neg = 2131034218;
 			
 			// aapt resource value: 0x7f06006b
-			public const int desc_treatment_biofilm = 2131099755;
+			public const int desc_treatment_biofilm = 2131034219;
 			
 			// aapt resource value: 0x7f06006c
-			public const int desc_treatment_necro_green = 2131099756;
+			public const int desc_treatment_necro_green = 2131034220;
 			
 			// aapt resource value: 0x7f06006d
-			public const int desc_treatment_slough_mix = 2131099757;
+			public const int desc_treatment_slough_mix = 2131034221;
 			
 			// aapt resource value: 0x7f06006e
-			public const int desc_cover_adv = 2131099758;
+			public const int desc_cover_adv = 2131034222;
 			
 			// aapt resource value: 0x7f06006f
-			public const int desc_cover_nonadv = 2131099759;
+			public const int desc_cover_nonadv = 2131034223;
 			
 			// aapt resource value: 0x7f060070
-			public const int desc_surrounding_dry = 2131099760;
+			public const int desc_surrounding_dry = 2131034224;
 			
 			// aapt resource value: 0x7f060071
-			public const int desc_surrounding_moist = 2131099761;
+			public const int desc_surrounding_moist = 2131034225;
 			
 			// aapt resource value: 0x7f060072
-			public const int desc_surrounding_odor_green = 2131099762;
+			public const int desc_surrounding_odor_green = 2131034226;
 			
 			// aapt resource value: 0x7f060073
-			public const int desc_surrounding_necro_green = 2131099763;
+			public const int desc_surrounding_necro_green = 2131034227;
 			
 			// aapt resource value: 0x7f060074
-			public const int desc_surrounding_slough_mix = 2131099764;
+			public const int desc_surrounding_slough_mix = 2131034228;
 			
 			// aapt resource value: 0x7f060075
-			public const int desc_surrounding_warning = 2131099765;
+			public const int desc_surrounding_warning = 2131034229;
 			
 			// aapt resource value: 0x7f060076
-			public const int desc_surrounding_nofollowdata = 2131099766;
+			public const int desc_surrounding_nofollowdata = 2131034230;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
