@@ -27,7 +27,7 @@ namespace DalroDex.FenmeVel
 		bool showsDisclaimer;
 		
 		/// <summary>
-		/// Static and read only in OnCreate, so it has to be set before this screen is created.
+		/// Static and read in OnCreate and OnStart, so it has to be set before this screen is created.
 		/// </summary>
 		public static bool IsWarningDisclaimer = false;
 			
@@ -92,10 +92,13 @@ namespace DalroDex.FenmeVel
 		{
 			base.OnStart ();			
 
-			// OnStart always resets the view to the disclaimer, so the toggle state does not
-			// survive leaving the screen and coming back.
+			// OnStart resets the view to the disclaimer, so the toggle state does not survive
+			// leaving the screen and coming back; the warning keeps its own text.
 			Constants.OnDesclaimerScreen = true;
-			txtDisclaimer.TextFormatted = Html.FromHtml (Resources.GetString (Resource.String.answer_disclaimer));
+			if (!IsWarningDisclaimer)
+			{
+				txtDisclaimer.TextFormatted = Html.FromHtml (Resources.GetString (Resource.String.answer_disclaimer));
+			}
 			showsDisclaimer = true;				
 		}
 	

@@ -157,6 +157,7 @@ namespace FenmeVel.Tests
 				Assert.Contains("layoutBottom (background #FFFF0000)", Phone.Screen());
 				Assert.Equal("", Text("btnTermsOfUse"));
 				Assert.Equal("Finish", Text("btnAccept"));
+				Assert.Equal("Contact specialist", Text("txtDisclaimer"));
 			}
 			finally
 			{
@@ -240,7 +241,8 @@ namespace FenmeVel.Tests
 
 			CareSteps(ShortPath);
 			Tap("btnNext");
-			Tap("btnStart");
+			ToDisclaimer(ShortPath);
+			Tap("btnHome", "btnStart");
 			Answer(1);
 			Assert.Equal("What does the wound bed look like?", Text("txtQuestion"));
 			Tap("btnPrevious");
