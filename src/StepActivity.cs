@@ -49,7 +49,7 @@ namespace DalroDex.FenmeVel
 
 			list.Adapter = listAdapter;
 			// Next is enabled only while the current question has at least one selection.
-			listAdapter.OnCheckBoxChanged += new EventHandler<Android.Widget.CompoundButton.CheckedChangeEventArgs>((object sender, Android.Widget.CompoundButton.CheckedChangeEventArgs e) => {
+			listAdapter.OnCheckBoxChanged += (object sender, Android.Widget.CompoundButton.CheckedChangeEventArgs e) => {
 					
 					// Refresh ListView content when checkbox changed.
 					listAdapter.NotifyDataSetChanged();
@@ -58,7 +58,7 @@ namespace DalroDex.FenmeVel
 						btnNext.Enabled = true;
 					else
 						btnNext.Enabled = false;
-				});
+				};
 
 			// Home button
 		    btnHome.Click += (object sender, EventArgs e) => {
@@ -98,7 +98,7 @@ namespace DalroDex.FenmeVel
 
 		void OnPreviousButtonClicked (object sender, EventArgs e)
 		{
-			((Activity)activityManager).OnBackPressed();
+			activityManager.OnBackPressed();
 		}
 
 		void OnNextButtonClicked (object sender, EventArgs e)

@@ -52,7 +52,7 @@ namespace DalroDex.FenmeVel
 			Constants.OnDesclaimerScreen = true;
 			txtTopTitle.Text = GetText(Resource.String.txtSolution);
 					
-			btnNext.Click += delegate (object e, EventArgs i)
+			btnNext.Click += delegate (object sender, EventArgs e)
 			{
 				Constants.treatmentIndex = 0;
 						
