@@ -11,14 +11,14 @@ using Xunit;
 
 namespace FenmeVel.Tests
 {
-	/// <summary>Each job driven through the phone as a user does it on the device.</summary>
-	public class JobTests
+	/// <summary>Each screen and path driven through the phone as a user does it on the device.</summary>
+	public class ScreenTests
 	{
 		// One answer set a question screen: long path (burn, necrotic bed), and short path (bleeding, dry).
 		static readonly int[][] LongPath = [[1], [0], [1, 2], [3], [2], [0], [0], [0, 1]];
 		static readonly int[][] ShortPath = [[6], [0]];
 
-		public JobTests()
+		public ScreenTests()
 		{
 			Phone.Launch(typeof(Program).Assembly);
 		}
